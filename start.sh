@@ -16,12 +16,17 @@ mysql -e "CREATE DATABASE IF NOT EXISTS WEBADMIN;
 mysql WEBADMIN < db/schema.sql
 
 mkdir -p obj
-if [ -f obj/fastcgi.pid ]; then kill "$(cat obj/fastcgi.pid)" 2>/dev/null || true; fi
-if [ -f obj/nginx.pid ]; then kill "$(cat obj/nginx.pid)" 2>/dev/null || true; fi
+for PIDFILE in obj/fastcgi.pid obj/nginx.pid; do
+    if [ -f $PIDFILE ]; then kill "$(cat $PIDFILE)" 2>/dev/null || true; fi
+done
 sleep 1
 fastcgi-mono-server4 /applications=/:"$ROOT" /socket=tcp:127.0.0.1:"$FCGI_PORT" > obj/fastcgi.log 2>&1 &
 echo $! > obj/fastcgi.pid
 sed -e "s/8080/$PORT/" -e "s/9000/$FCGI_PORT/" nginx.conf > obj/nginx.conf
 nginx -p "$ROOT/" -c obj/nginx.conf
+for i in $(seq 60); do
+    curl -sf -o /dev/null "http://localhost:$PORT/stubs/SignIn.aspx" && break
+    sleep 1
+done
 
 echo "Sign in at http://localhost:$PORT/stubs/SignIn.aspx"
