@@ -41,9 +41,14 @@ tab()
     ARG=$(sed -n "s/.*&#39;\([^&]*\)&#39;)\">$1<.*/\1/p" $PAGE)
     post -d "__EVENTTARGET=MnuMyInfo&__EVENTARGUMENT=$ARG" $URL/src/frmMyInfo.aspx
 }
+# restarts the site with Web.config as it was but for the given keys and values
 setting()
 {
-    sed -i "s|key=\"$1\" value=\"[^\"]*\"|key=\"$1\" value=\"$2\"|" Web.config
+    cp obj/Web.config.orig Web.config
+    while [ $# -gt 1 ]; do
+        sed -i "s|key=\"$1\" value=\"[^\"]*\"|key=\"$1\" value=\"$2\"|" Web.config
+        shift 2
+    done
     ./start.sh > obj/start.log
 }
 sql()
@@ -185,7 +190,7 @@ has 'width:450px'
 lacks 'Nominee Details|Payment Details'
 tab "Contact Details"
 has 'id="tbMFDetails" style="display:none;"'
-setting UD_VIEW_BANKDETAILS OFF
+setting MF_ACTIVE_STATUS false UD_VIEW_BANKDETAILS OFF
 signin INV1 GRP1
 items 2
 lacks 'Bank Details'
