@@ -1,4 +1,4 @@
--- Test rows: INV1 with every detail, INV2 with little, GHOST with folios but no user row.
+-- Test rows: INV1 with every detail, O'Neil\ with little, GHOST with folios but no user row.
 DELETE FROM tblUserDetails; DELETE FROM tblBankDetails; DELETE FROM tblMFContactDetails;
 INSERT INTO tblUserDetails VALUES ('INV1', 'GRP1', 'Asha', 'Rao', 'ABCDE1234F', 'Engineer', '5/3/1990',
     '12 Lake Road', 'Near Park', 'Block B', 'India', 'Karnataka', 'Bengaluru', '560001',
@@ -7,7 +7,7 @@ INSERT INTO tblUserDetails VALUES ('INV1', 'GRP1', 'Asha', 'Rao', 'ABCDE1234F', 
     'Gopal', 'Rao', 'GGGGG2222G', '15/11/1965', '7 Hill View', 'N',
     'Y', 'N', '', 'Y', 'Kiran', 'Rao', 'Son', '1/12/2010', '12 Lake Road', 'N', 'HDFC0001', 'CHEQUE');
 INSERT INTO tblUserDetails (sUserId, sGroupId, SAFName, sSoleAppId, sGuardianDOB, sPAYMEC, sUSERCAMSPAYMEC)
-    VALUES ('INV2', 'GRP2', 'Bina', 'SA9', '', 'C', 'AUTO');
+    VALUES ('O''Neil\\', 'GRP2', 'Bina', 'SA9', '', 'C', 'AUTO');
 INSERT INTO tblBankDetails VALUES ('SA1', 'State Bank', '111222333', 'Savings', '', 'Mumbai', 'SBIN0001', '400002001', 'Y'),
     ('SA1', 'Canara Bank', '444555666', 'Current', 'Fort', 'Pune', 'CNRB0002', '411015002', 'N');
 INSERT INTO tblMFContactDetails VALUES ('INV1', 'Alpha Mutual Fund', 'F-1001', 'asha@example.com', '9800000001'),

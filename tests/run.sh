@@ -160,9 +160,13 @@ has 'id="lblNomineeDOB">01-Dec-2010<'
 sql "UPDATE tblUserDetails SET SADOB = '05031990' WHERE sUserId = 'INV1'"
 signin INV1 GRP1
 has 'id="lblDOB"><'
-signin INV2 GRP2
-has 'id="lblFName">Bina<'
+signin "O'Neil\\" GRP2
 has 'id="lblGuardianDOB"><'
+finish
+
+begin "a quote and a backslash in the user id"
+signin "O'Neil\\" GRP2
+has 'id="lblFName">Bina<'
 finish
 
 begin "error paths: no user row, failing query"
